@@ -43,8 +43,9 @@ namespace ButtonContentTest
         {
             // Only a played cell is disabled. This test stops three empty cells, whose contents
             // all read as empty, from counting as a line. Once x1 is played, equal contents mean
-            // all three cells hold the same mark.
-            if (x1.IsEnabled == false && x1.Content.ToString() == x2.Content.ToString() && x1.Content.ToString() == x3.Content.ToString())
+            // all three cells hold the same mark. A result already shown means this move has
+            // been scored, so a second line it completes adds no second win.
+            if (winner.Visibility != Visibility.Visible && x1.IsEnabled == false && x1.Content.ToString() == x2.Content.ToString() && x1.Content.ToString() == x3.Content.ToString())
             {
                 if (x1.Content.ToString() == "X")
                 {
@@ -124,6 +125,10 @@ namespace ButtonContentTest
         {
             Button m = (Button)sender;
 
+            // While a result shows, the board waits for its refresh and takes no moves.
+            if (winner.Visibility == Visibility.Visible)
+                return;
+
             //this will keep player turn track
             playerTurnChecker();
 
@@ -187,11 +192,13 @@ namespace ButtonContentTest
         }
 
         /// <summary>
-        /// refresh function to refresh the board
+        /// refresh function to refresh the board; a New Game during the pause has already
+        /// cleared it and hidden the result, so the board it began is kept
         /// </summary>
         private void refresh()
         {
-            this.resetAllButtons();
+            if (winner.Visibility == Visibility.Visible)
+                this.resetAllButtons();
         }
 
         /// <summary>
