@@ -181,9 +181,8 @@ namespace ButtonContentTest
         /// <summary>
         /// Unlike refresh, this also zeroes both scores before clearing the board.
         /// </summary>
-        private async void Restart()
+        private void Restart()
         {
-            await System.Threading.Tasks.Task.Delay(0);
             xwin = 0;
             owin = 0;
             xcount.Content = String.Format("X: {0}", xwin);
