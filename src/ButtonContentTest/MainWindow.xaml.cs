@@ -123,7 +123,7 @@ namespace ButtonContentTest
         /// </summary>
         private void bt_click(object sender, RoutedEventArgs e)
         {
-            Button m = (Button)sender;
+            Button button = (Button)sender;
 
             // While a result shows, the board waits for its refresh and takes no moves.
             if (winner.Visibility == Visibility.Visible)
@@ -133,15 +133,15 @@ namespace ButtonContentTest
             playerTurnChecker();
 
             // this is to determine which turn and switch between X and O
-            m.Content = content;
+            button.Content = content;
             // winCheck treats only disabled cells as filled, so the mark and the disabled state
             // must always be set together.
-            m.IsEnabled = false;
+            button.IsEnabled = false;
 
             if (content == "X")
-                m.Foreground = System.Windows.Media.Brushes.Red;
+                button.Foreground = System.Windows.Media.Brushes.Red;
             else
-                m.Foreground = System.Windows.Media.Brushes.Green;
+                button.Foreground = System.Windows.Media.Brushes.Green;
 
             //horizontal winning cases
             this.winCheck(a1, a2, a3);
